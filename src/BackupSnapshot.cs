@@ -4,7 +4,7 @@ namespace Lorrovex.Nexus.Domain;
 
 /// <summary>
 /// Result of an admin backup per <c>RFC-0004.md §2.6</c> (admin endpoints) and
-/// the Phase A operator backup workflow in <c>docs/backup-dr.md</c>.
+/// the operator backup workflow in <c>docs/backup-dr.md</c>.
 /// </summary>
 /// <param name="BackupId">
 /// Stable identifier for the snapshot. Implementations MAY reuse a caller
